@@ -1,0 +1,36 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace egraphing.Tests
+{
+    public class GrabarTests
+    {
+        static string[] Fases(Ventana v)
+        {
+            return v.Control<ListView>("lv").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "-" + i.SubItems[2].Text + ":" + i.SubItems[6].Text).ToArray();
+        }
+
+        [Fact]
+        public void ElMouseGrabaFasesSobreElPapelYEnElAire()
+        {
+            using (Ventana v = new Ventana())
+            {
+                v.Llamar("tsGrabar_Click", null, null);
+                v.Bombear(300);
+                Panel panEsc = v.Control<Panel>("panEsc");
+                Assert.True(panEsc.Visible);
+                // Mono mueve el puntero sobre el panel al mostrarlo: paquetes aéreos previos.
+                int n = (int)v["lPacDat"];
+                MouseButtons[] botones = { MouseButtons.None, MouseButtons.None, MouseButtons.Left, MouseButtons.Left, MouseButtons.Left,
+                    MouseButtons.None, MouseButtons.None, MouseButtons.Left, MouseButtons.Left, MouseButtons.None };
+                for (int i = 0; i < botones.Length; i++)
+                    v.Mover(panEsc, botones[i], 100 + 50 * i, 100);
+                v.Llamar("tsStop_Click", null, null);
+                // El último paquete aéreo se descarta.
+                Assert.Equal(new[] { "0-" + (n + 2) + ":0", (n + 2) + "-" + (n + 5) + ":512", (n + 5) + "-" + (n + 7) + ":0", (n + 7) + "-" + (n + 8) + ":512" }, Fases(v));
+                Assert.False(panEsc.Visible);
+            }
+        }
+    }
+}
