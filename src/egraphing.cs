@@ -557,7 +557,8 @@ namespace egraphing
                     // get our capability and information data
                     m_capability = m_tablet.getCapability();
                     m_information = m_tablet.getInformation();
-                    
+                    m_tablet.onPenData += new PenDataEventHandler(this.wacom_onPenData);
+                    m_tablet.onGetReportException += new ReportExceptionEventHandler(this.wacom_onGetReportException);
                 }
                 else
                 {

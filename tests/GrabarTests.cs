@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -30,6 +31,29 @@ namespace egraphing.Tests
                 // El último paquete aéreo se descarta.
                 Assert.Equal(new[] { "0-" + (n + 2) + ":0", (n + 2) + "-" + (n + 5) + ":512", (n + 5) + "-" + (n + 7) + ":0", (n + 7) + "-" + (n + 8) + ":512" }, Fases(v));
                 Assert.False(panEsc.Visible);
+            }
+        }
+    
+        [Fact]
+        public void LaTabletaSTUGrabaLasFasesDeSusReportes()
+        {
+            Environment.SetEnvironmentVariable("STU_PEN_FILE", Datos.Archivo(".txt",
+                "1000;1000;0", "2000;1000;0", "3000;1000;300", "4000;1000;400", "5000;1000;0", "6000;1000;0", "7000;1000;500", "8000;1000;500"));
+            try
+            {
+                using (Ventana v = new Ventana())
+                {
+                    Assert.Equal(".WG2", v.Llamar("getFileExtensionPorTablet", v["tipoTablet"]));
+                    v.Llamar("tsGrabar_Click", null, null);
+                    for (int i = 0; i < 100 && (int)v["lPacDat"] < 8; i++)
+                        v.Bombear(20);
+                    v.Llamar("tsStop_Click", null, null);
+                    Assert.Equal(new[] { "0-2:0", "2-4:350", "4-6:0", "6-7:500" }, Fases(v));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STU_PEN_FILE", null);
             }
         }
     }
