@@ -74,50 +74,50 @@ namespace egraphing
         {
             // Overwrites a fixed file beside the executable; generarInforme loads this exact name,
             // so renaming one side breaks the other.
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de grafica de presion
         public void setGraficoPresion(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_presion.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_presion.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de grafica de solo aereo
         public void setGraficoSoloAereo(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_solo_aereo.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_solo_aereo.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de grafica de solo fisico
         public void setGraficoSoloFisico(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_solo_fisico.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_solo_fisico.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de fisico vs aereo
         public void setGraficoFisicoYAereos(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_fisico_aereo.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_fisico_aereo.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de presion promedio por fase
         public void setGraficoPresionPromedio(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_presion_promedio.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_presion_promedio.jpg"), ImageFormat.Jpeg);
         }
 
         //imagen de %fisico vs %aereo
         public void setGraficoPorcentajeFisicoAereo(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_porcentaje_fisico_aereo.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_porcentaje_fisico_aereo.jpg"), ImageFormat.Jpeg);
 
         }
 
         //imagen de graph de velocidad promedio por fase
         public void setGraficoVelocidadPorFase(System.Drawing.Bitmap imagenGraf)
         {
-            imagenGraf.Save(Path.GetDirectoryName(Application.ExecutablePath) + @"\graf_pdf_tmp_velocidad_por_fase.jpg", ImageFormat.Jpeg);
+            imagenGraf.Save(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "graf_pdf_tmp_velocidad_por_fase.jpg"), ImageFormat.Jpeg);
 
         }
 
@@ -267,6 +267,8 @@ namespace egraphing
             //Cerrar el documento
             doc.Close();
             writer.Close();
+            // iTextSharp.LGPLv2.Core leaves the stream it writes to open.
+            fs.Close();
         }
 
         #region "Funciones Interanas"
@@ -277,7 +279,7 @@ namespace egraphing
         /// </summary>
         private void leftImage( Document doc, String ruta, float Y_pixels)
         {
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.GetDirectoryName(Application.ExecutablePath) + @"\" + ruta);
+            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ruta));
 
             float width = img.Width;
             float height = img.Height;
@@ -306,7 +308,7 @@ namespace egraphing
         /// </summary>
         private void rigthImage( Document doc, String ruta, float Y_pixels)
         {
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.GetDirectoryName(Application.ExecutablePath) + @"\" + ruta);
+            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ruta));
 
             float width = img.Width;
             float height = img.Height;
@@ -332,7 +334,7 @@ namespace egraphing
         /// </summary>
         private void centerImage(Document doc, String ruta, float Y_pixels)
         {
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.GetDirectoryName(Application.ExecutablePath) + @"\" + ruta);
+            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ruta));
 
             float width = img.Width;
             float height = img.Height;
@@ -377,9 +379,8 @@ namespace egraphing
         {
             PdfContentByte cb = writer.DirectContent;
             cb.BeginText();
-            // Loads the font from that fixed Windows path, so this throws where the file is
-            // absent.
-            BaseFont arial = BaseFont.CreateFont(@"c:\windows\fonts\calibri.ttf", BaseFont.CP1252, false);
+            // The built-in Helvetica, as text and title use, so no font file is needed.
+            BaseFont arial = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
             cb.SetFontAndSize(arial, 12);
             cb.SetTextMatrix(350, 35);
             cb.ShowText(text);

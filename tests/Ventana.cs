@@ -26,6 +26,7 @@ namespace egraphing.Tests
         public string DPI = "300";
         public int Salidas;
         System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer();
+        Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
 
         public Ventana()
         {
@@ -88,7 +89,7 @@ namespace egraphing.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (f == Form) continue;
+                if (f == Form || !f.Visible) continue;
                 FieldInfo texto = f.GetType().GetField("msgbox_text", Todo);
                 if (texto != null)
                 {
@@ -100,8 +101,14 @@ namespace egraphing.Tests
                     f.Controls["txtDPI"].Text = DPI;
                     ((Button)f.Controls["Aceptar"]).PerformClick();
                 }
-                else
+                else if (!vistos.ContainsKey(f))
                 {
+                    vistos[f] = DateTime.Now;
+                }
+                // Mono llena la lista de archivos en otro hilo: se espera a que termine.
+                else if (DateTime.Now - vistos[f] > TimeSpan.FromSeconds(1))
+                {
+                    vistos.Remove(f);
                     object dialogo = f.GetType().GetField("owner", Todo).GetValue(f);
                     Type t = typeof(FileDialog);
                     ((ComboBox)t.GetField("fileNameComboBox", Todo).GetValue(dialogo)).Text = Archivos.Count > 0 ? Archivos.Dequeue() : "";
