@@ -1897,10 +1897,10 @@ namespace egraphing
                             PointF haux1 = getXY(xMax, yMax);
 
                             PointF haux2 = getXY(xMin, yMin);
-                            // This is integer division because the divisor is Int64. A 770 px
-                            // panel over a 250 px box gives 3, not 3.08.
-                            float FactorX = panRep.Width / Math.Abs(p2X - p1X);
-                            float FactorY = panRep.Height / Math.Abs(p2Y - p1Y);
+                            // Floating-point division: a 770 px panel over a 250 px box gives
+                            // 3.08.
+                            float FactorX = (float)panRep.Width / Math.Abs(p2X - p1X);
+                            float FactorY = (float)panRep.Height / Math.Abs(p2Y - p1Y);
 
                             this.zoomFactor = Math.Min(FactorX, FactorY);
 

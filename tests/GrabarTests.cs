@@ -7,7 +7,7 @@ namespace egraphing.Tests
 {
     public class GrabarTests
     {
-        static string[] Fases(Ventana v)
+        public static string[] Fases(Ventana v)
         {
             return v.Control<ListView>("lv").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "-" + i.SubItems[2].Text + ":" + i.SubItems[6].Text).ToArray();
         }
