@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 
 namespace egraphing.Tests
 {
@@ -7,6 +8,8 @@ namespace egraphing.Tests
     /// </summary>
     public static class Datos
     {
+        public const string Encabezado = "Ana Paz - Escuela 3 - 10/01/2010 - 20/03/2000 - 0 - caso de prueba";
+
         public static string Archivo(string extension, params string[] lineas)
         {
             string ruta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
@@ -14,13 +17,25 @@ namespace egraphing.Tests
             return ruta;
         }
 
+        // Un paquete cada 0,1 s.
+        public static string Grabacion(params int[][] paquetes)
+        {
+            return Archivo(".EG2", new[] { Encabezado }.Concat(paquetes.Select((p, i) => p[0] + ";" + p[1] + ";" + p[2] + ";" + i * 1000000)).ToArray());
+        }
+
         // Aéreo, físico (500 y 600), aéreo y físico (700): cada paquete 1000 unidades a la
-        // derecha y 0,1 s después del anterior.
+        // derecha del anterior.
         public static string Trazo()
         {
-            return Archivo(".EG2", "Ana Paz - Escuela 3 - 10/01/2010 - 20/03/2000 - 0 - caso de prueba",
-                "1000;1000;0;0", "2000;1000;0;1000000", "3000;1000;500;2000000", "4000;1000;600;3000000",
-                "5000;1000;0;4000000", "6000;1000;0;5000000", "7000;1000;700;6000000", "8000;1000;700;7000000");
+            int[] presiones = { 0, 0, 500, 600, 0, 0, 700, 700 };
+            return Grabacion(presiones.Select((p, i) => new[] { 1000 + 1000 * i, 1000, p }).ToArray());
+        }
+
+        // Un cuadrado de 4000 unidades de lado, todo sobre el papel.
+        public static string Cuadro()
+        {
+            int[][] esquinas = { new[] { 2000, 2000 }, new[] { 6000, 2000 }, new[] { 6000, 6000 }, new[] { 2000, 6000 }, new[] { 2000, 2000 } };
+            return Grabacion(esquinas.Select(e => new[] { e[0], e[1], 500 }).ToArray());
         }
     }
 }

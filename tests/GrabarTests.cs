@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,11 +6,6 @@ namespace egraphing.Tests
 {
     public class GrabarTests
     {
-        public static string[] Fases(Ventana v)
-        {
-            return v.Control<ListView>("lv").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "-" + i.SubItems[2].Text + ":" + i.SubItems[6].Text).ToArray();
-        }
-
         [Fact]
         public void ElMouseGrabaFasesSobreElPapelYEnElAire()
         {
@@ -29,7 +23,7 @@ namespace egraphing.Tests
                     v.Mover(panEsc, botones[i], 100 + 50 * i, 100);
                 v.Llamar("tsStop_Click", null, null);
                 // El último paquete aéreo se descarta.
-                Assert.Equal(new[] { "0-" + (n + 2) + ":0", (n + 2) + "-" + (n + 5) + ":512", (n + 5) + "-" + (n + 7) + ":0", (n + 7) + "-" + (n + 8) + ":512" }, Fases(v));
+                Assert.Equal(new[] { "0-" + (n + 2) + ":0", (n + 2) + "-" + (n + 5) + ":512", (n + 5) + "-" + (n + 7) + ":0", (n + 7) + "-" + (n + 8) + ":512" }, v.Fases());
                 Assert.False(panEsc.Visible);
             }
         }
@@ -48,7 +42,27 @@ namespace egraphing.Tests
                     for (int i = 0; i < 100 && (int)v["lPacDat"] < 8; i++)
                         v.Bombear(20);
                     v.Llamar("tsStop_Click", null, null);
-                    Assert.Equal(new[] { "0-2:0", "2-4:350", "4-6:0", "6-7:500" }, Fases(v));
+                    Assert.Equal(new[] { "0-2:0", "2-4:350", "4-6:0", "6-7:500" }, v.Fases());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STU_PEN_FILE", null);
+            }
+        }
+    
+        [Fact]
+        public void UnReporteIlegibleDeLaTabletaSTUCierraLaVentana()
+        {
+            Environment.SetEnvironmentVariable("STU_PEN_FILE", Datos.Archivo(".txt", "1000;1000;0", "x;1000;0"));
+            try
+            {
+                using (Ventana v = new Ventana())
+                {
+                    v.Llamar("tsGrabar_Click", null, null);
+                    v.Bombear(500);
+                    Assert.Contains(v.Mensajes, m => m.StartsWith("Error: "));
+                    Assert.False(v.Form.Visible);
                 }
             }
             finally

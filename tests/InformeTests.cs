@@ -11,10 +11,8 @@ namespace egraphing.Tests
         [Fact]
         public void ElInformePDFTieneCuatroPaginasConElCasoYLasFases()
         {
-            using (Ventana v = new Ventana())
+            using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
-                v.Archivos.Enqueue(Datos.Trazo());
-                v.Llamar("tsAbrir_Click", null, null);
                 string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
                 v.Archivos.Enqueue(pdf);
                 // El informe lee su encabezado junto al ejecutable, aquí el de las pruebas.
