@@ -8,15 +8,10 @@ namespace egraphing.Tests
 {
     public class ArchivosTests
     {
-        static string Nuevo(string extension)
-        {
-            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
-        }
-
         [Fact]
         public void GuardarEscribeLosPaquetesYSeVuelveAAbrir()
         {
-            string archivo = Nuevo(".EG2");
+            string archivo = Datos.Nuevo(".EG2");
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
                 v.Archivos.Enqueue(archivo);
@@ -36,7 +31,7 @@ namespace egraphing.Tests
         [Fact]
         public void ExportarExcelEscribeLasFasesYLosResumenes()
         {
-            string archivo = Nuevo(".csv");
+            string archivo = Datos.Nuevo(".csv");
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
                 v.Archivos.Enqueue(archivo);
@@ -56,7 +51,7 @@ namespace egraphing.Tests
         [InlineData("button9", false)]
         public void ExportarJPGGuardaElPanelOLaVentana(string boton, bool panel)
         {
-            string archivo = Nuevo(".jpg");
+            string archivo = Datos.Nuevo(".jpg");
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
                 v.Archivos.Enqueue(archivo);

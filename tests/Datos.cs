@@ -10,9 +10,15 @@ namespace egraphing.Tests
     {
         public const string Encabezado = "Ana Paz - Escuela 3 - 10/01/2010 - 20/03/2000 - 0 - caso de prueba";
 
+        // Una ruta nueva en la carpeta temporal.
+        public static string Nuevo(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+        }
+
         public static string Archivo(string extension, params string[] lineas)
         {
-            string ruta = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+            string ruta = Nuevo(extension);
             File.WriteAllLines(ruta, lineas);
             return ruta;
         }

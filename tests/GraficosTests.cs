@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -52,7 +51,7 @@ namespace egraphing.Tests
         [Fact]
         public void GuardarGraficoEscribeUnJPGDelPanel()
         {
-            string archivo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
+            string archivo = Datos.Nuevo(".jpg");
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
                 v.Llamar("GraTorta_Click", null, null);

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,7 +10,7 @@ namespace egraphing.Tests
         [Fact]
         public void ImportarDibujaElJPGYLaReglaUsaSusDPI()
         {
-            string jpg = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
+            string jpg = Datos.Nuevo(".jpg");
             using (Bitmap b = new Bitmap(120, 80))
             {
                 using (Graphics g = Graphics.FromImage(b))

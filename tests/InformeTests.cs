@@ -13,7 +13,7 @@ namespace egraphing.Tests
         {
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
             {
-                string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+                string pdf = Datos.Nuevo(".pdf");
                 v.Archivos.Enqueue(pdf);
                 // El informe lee su encabezado junto al ejecutable, aquí el de las pruebas.
                 File.Copy("pdf_header.jpg", Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "pdf_header.jpg"), true);
