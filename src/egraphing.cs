@@ -612,6 +612,10 @@ namespace egraphing
             chkKey();
 
             ts1.Visible = true;
+            // Drops trailing in-air packets so the recording ends at the last pen-down sample.
+            // This is skipped while a zoom is applied, because the zoomed subset must keep its
+            // chosen points.
+            if (!aplicarZoom) while (lPacDat >= 1 && PacDat[lPacDat - 1].Press == 0) lPacDat--;
             if (lPacDat > 0)
             {
 
@@ -677,10 +681,6 @@ namespace egraphing
                 }
                 catch { }
 
-                // Drops trailing in-air packets so the recording ends at the last pen-down sample.
-                // This is skipped while a zoom is applied, because the zoomed subset must keep its
-                // chosen points.
-                if (!aplicarZoom) while (lPacDat >= 1 && PacDat[lPacDat - 1].Press == 0) lPacDat--;
                 // Makes every timestamp relative to the first packet, so Hora becomes elapsed
                 // ticks from 0. egraphing_SizeChanged reads PacDat[0].Hora == 0 as the sign that
                 // this step has run.
@@ -1134,8 +1134,9 @@ namespace egraphing
                             x1 = T1.X;
                             y1 = T1.Y;
                             // A point that maps exactly to the origin is replaced by its neighbour
-                            // (i−2 before, i+1 after), so the line does not shoot to the corner.
-                            if (x0 == 0 & y0 == 0)
+                            // (i−2 before, where there is one, i+1 after), so the line does not
+                            // shoot to the corner.
+                            if (x0 == 0 & y0 == 0 & i > 1)
                             {
                                 T0 = getXY(i - 2);
                                 x0 = T0.X;

@@ -66,6 +66,11 @@ namespace egraphing.Tests
         {
             using (Ventana v = new Ventana())
             {
+                // Una grabación con solo movimientos en el aire no deja datos.
+                v.Llamar("tsGrabar_Click", null, null);
+                v.Bombear(300);
+                for (int i = 0; i < 3; i++)
+                    v.Mover(v.Control<Panel>("panEsc"), MouseButtons.None, 100 + 50 * i, 100);
                 v.Llamar("tsStop_Click", null, null);
                 Assert.Contains("No se Entraron Datos", v.Mensajes);
 
