@@ -7,8 +7,6 @@ namespace egraphing.Tests
 {
     public class MedicionTests
     {
-        static bool Marron(Color c) { return c.R > c.G + 50 && c.R > c.B + 50; }
-
         static Ventana Analisis(string archivo)
         {
             Ventana v = new Ventana().Abrir(archivo);
@@ -31,9 +29,9 @@ namespace egraphing.Tests
                 v.Llamar("MedicionEnGrados_Click", null, null);
                 v.Mouse("MouseDown", 100, 200);
                 v.Mouse("MouseUp", 150, 150);
-                // Los ejes por el primer punto y el lado del ángulo.
-                Assert.True(Ventana.Contar(angulo, Marron, new Rectangle(0, 198, 20, 5)) > 0);
-                Assert.True(Ventana.Contar(angulo, Marron, new Rectangle(123, 173, 4, 4)) > 0);
+                // Los ejes por el primer punto y el lado del ángulo, en marrón: cuenta como rojo.
+                Assert.True(Ventana.Contar(angulo, Ventana.Rojo, new Rectangle(0, 198, 20, 5)) > 0);
+                Assert.True(Ventana.Contar(angulo, Ventana.Rojo, new Rectangle(123, 173, 4, 4)) > 0);
             }
         }
 
@@ -69,8 +67,8 @@ namespace egraphing.Tests
                 PointF min = v.Punto(0), max = v.Punto(2);
                 Point p = Point.Round(new PointF(min.X + (max.X - min.X) * (float)fx, min.Y + (max.Y - min.Y) * (float)fy));
                 // El contorno va siempre; la línea que toca al botón pasa por p.
-                Assert.True(Ventana.Contar(b, Marron, new Rectangle(Point.Round(min), new Size(3, 3))) > 0);
-                Assert.Equal(linea, Ventana.Contar(b, Marron, new Rectangle(p.X - 1, p.Y - 1, 3, 3)) > 0);
+                Assert.True(Ventana.Contar(b, Ventana.Rojo, new Rectangle(Point.Round(min), new Size(3, 3))) > 0);
+                Assert.Equal(linea, Ventana.Contar(b, Ventana.Rojo, new Rectangle(p.X - 1, p.Y - 1, 3, 3)) > 0);
             }
         }
 
