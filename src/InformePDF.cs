@@ -145,130 +145,137 @@ namespace egraphing
             string fecha_sistem = fecha_informe;
             //Se crea el documento
             FileStream fs = new FileStream( filename, FileMode.Create, FileAccess.Write, FileShare.None );
-            // A4 with margins left 36, right 36, top 45, bottom 36 points.
-            Document doc = new Document(new iTextSharp.text.Rectangle(PageSize.A4), 36, 36, 45, 36);
+            try
+            {
+                // A4 with margins left 36, right 36, top 45, bottom 36 points.
+                Document doc = new Document(new iTextSharp.text.Rectangle(PageSize.A4), 36, 36, 45, 36);
 
-            PdfWriter writer = PdfWriter.GetInstance(doc, fs);
+                PdfWriter writer = PdfWriter.GetInstance(doc, fs);
             
-            doc.Open();
+                doc.Open();
 
-            doc.AddTitle("E-graping: Informe");
-            doc.AddSubject("Informe de registro");
-            doc.AddCreator("E-graphing " + version);
-            doc.AddAuthor("E-graping");
+                doc.AddTitle("E-graping: Informe");
+                doc.AddSubject("Informe de registro");
+                doc.AddCreator("E-graphing " + version);
+                doc.AddAuthor("E-graping");
 
-            //pagina 1
-            centerImage(doc, @"pdf_header.jpg", 10);
-            text(doc, "\n");
-
-            title(doc, "Datos:");
-            text(doc, "\n");
-
-            text(doc, "Nombre: " + nombre);
-            text(doc, "\n");
-
-            text(doc, "Institución: " + institucion);
-            text(doc, "\n");
-
-            text(doc, "Fecha: " + fecha_sistem);
-            text(doc, "\n");
-
-            text(doc, "Fecha Nacimiento: " + fecha_nac);
-            text(doc, "\n");
-
-            text(doc, "Edad: " + edad);
-            text(doc, "\n");
-
-            text(doc, "Caso:");
-            text(doc, caso);
-
-            // Drawn at a fixed spot near the bottom of the current page only, so it lands on page
-            // 1 because it runs before the first NewPage.
-            firma(doc, writer, "Firma y sello del Profesional interviniente");
-
-            //pagina 2
-                doc.NewPage();
+                //pagina 1
                 centerImage(doc, @"pdf_header.jpg", 10);
                 text(doc, "\n");
 
-                title(doc, "Gráfico:");
-                centerImage(doc, @"graf_pdf_tmp.jpg", 90);
-                // Blank lines push following flowing text below the absolutely placed chart, which
-                // images do not reserve space for.
-                for (int i = 0; i < 24; i++)
-                {
+                title(doc, "Datos:");
+                text(doc, "\n");
+
+                text(doc, "Nombre: " + nombre);
+                text(doc, "\n");
+
+                text(doc, "Institución: " + institucion);
+                text(doc, "\n");
+
+                text(doc, "Fecha: " + fecha_sistem);
+                text(doc, "\n");
+
+                text(doc, "Fecha Nacimiento: " + fecha_nac);
+                text(doc, "\n");
+
+                text(doc, "Edad: " + edad);
+                text(doc, "\n");
+
+                text(doc, "Caso:");
+                text(doc, caso);
+
+                // Drawn at a fixed spot near the bottom of the current page only, so it lands on page
+                // 1 because it runs before the first NewPage.
+                firma(doc, writer, "Firma y sello del Profesional interviniente");
+
+                //pagina 2
+                    doc.NewPage();
+                    centerImage(doc, @"pdf_header.jpg", 10);
                     text(doc, "\n");
-                }
 
-                centerImage(doc, @"graf_pdf_tmp_presion.jpg", 440);
+                    title(doc, "Gráfico:");
+                    centerImage(doc, @"graf_pdf_tmp.jpg", 90);
+                    // Blank lines push following flowing text below the absolutely placed chart, which
+                    // images do not reserve space for.
+                    for (int i = 0; i < 24; i++)
+                    {
+                        text(doc, "\n");
+                    }
 
-                // The spaces align the two captions over the left and right half-page images.
-                title(doc, "Aéreo                                                                               Físico");
-                leftImage(doc, @"graf_pdf_tmp_solo_aereo.jpg", 600);
-                rigthImage(doc, @"graf_pdf_tmp_solo_fisico.jpg", 600);
+                    centerImage(doc, @"graf_pdf_tmp_presion.jpg", 440);
 
-            //section
-            doc.NewPage();
-                centerImage(doc, @"pdf_header.jpg", 10);
-                text(doc, "\n");
-                title(doc, "Seccion Gráficos:");
+                    // The spaces align the two captions over the left and right half-page images.
+                    title(doc, "Aéreo                                                                               Físico");
+                    leftImage(doc, @"graf_pdf_tmp_solo_aereo.jpg", 600);
+                    rigthImage(doc, @"graf_pdf_tmp_solo_fisico.jpg", 600);
 
-
-                leftImage(doc, @"graf_pdf_tmp_fisico_aereo.jpg", 150);
-                rigthImage(doc, @"graf_pdf_tmp_porcentaje_fisico_aereo.jpg", 150);
-                leftImage(doc, @"graf_pdf_tmp_presion_promedio.jpg", 450);
-                rigthImage(doc, @"graf_pdf_tmp_velocidad_por_fase.jpg", 450);
-           
-            //pagina 3
+                //section
                 doc.NewPage();
-                centerImage(doc, @"pdf_header.jpg", 10);
-                text(doc, "\n");
-                title(doc, "Fases:");
-                text(doc, "\n");
-                text(doc, "\n");
-
-                //insertar tabla
-                PdfPTable tabla = new PdfPTable(3);
-
-                tabla.AddCell("");
-                tabla.AddCell("Trazos Físicos");
-                tabla.AddCell("Trazos Aéreos");
-
-                tabla.AddCell("Hilo");
-                tabla.AddCell(this.infoTrazos.longTrazoFisico.ToString("0.00"));
-                tabla.AddCell(this.infoTrazos.longTrazoAereo.ToString("0.00"));
-
-                tabla.AddCell("Tiempo");
-                // Divided by 1000, so the stored time is taken as milliseconds and shown as
-                // seconds, e.g. 2500 gives 2.50.
-                double t=(this.infoTrazos.tpoTrazoFisico/1000);
-                tabla.AddCell(t.ToString("0.00"));
-
-                t = (this.infoTrazos.tpoTrazoAereo/1000);
-                tabla.AddCell(t.ToString("0.00"));
-
-                tabla.AddCell("Vel.Prom");
-                tabla.AddCell(this.infoTrazos.velTrazoFisico.ToString("0.00"));
-                tabla.AddCell(this.infoTrazos.velTrazoAereo.ToString("0.00"));
+                    centerImage(doc, @"pdf_header.jpg", 10);
+                    text(doc, "\n");
+                    title(doc, "Seccion Gráficos:");
 
 
-                tabla.AddCell("Pres.Prom");
-                tabla.AddCell(this.infoTrazos.presTrazoFisico.ToString("0.00"));
-                // Keeps the row at three cells; no in-air pressure value is shown.
-                tabla.AddCell("");
+                    leftImage(doc, @"graf_pdf_tmp_fisico_aereo.jpg", 150);
+                    rigthImage(doc, @"graf_pdf_tmp_porcentaje_fisico_aereo.jpg", 150);
+                    leftImage(doc, @"graf_pdf_tmp_presion_promedio.jpg", 450);
+                    rigthImage(doc, @"graf_pdf_tmp_velocidad_por_fase.jpg", 450);
+           
+                //pagina 3
+                    doc.NewPage();
+                    centerImage(doc, @"pdf_header.jpg", 10);
+                    text(doc, "\n");
+                    title(doc, "Fases:");
+                    text(doc, "\n");
+                    text(doc, "\n");
 
-                tabla.AddCell("Fases");
-                // No format, so a non-integer phase count prints all its digits.
-                tabla.AddCell(this.infoTrazos.fasesFisicas.ToString());
-                tabla.AddCell(this.infoTrazos.fasesAereas.ToString());
+                    //insertar tabla
+                    PdfPTable tabla = new PdfPTable(3);
 
-                doc.Add(tabla);
+                    tabla.AddCell("");
+                    tabla.AddCell("Trazos Físicos");
+                    tabla.AddCell("Trazos Aéreos");
 
-            //Cerrar el documento
-            doc.Close();
-            writer.Close();
-            // iTextSharp.LGPLv2.Core leaves the stream it writes to open.
-            fs.Close();
+                    tabla.AddCell("Hilo");
+                    tabla.AddCell(this.infoTrazos.longTrazoFisico.ToString("0.00"));
+                    tabla.AddCell(this.infoTrazos.longTrazoAereo.ToString("0.00"));
+
+                    tabla.AddCell("Tiempo");
+                    // Divided by 1000, so the stored time is taken as milliseconds and shown as
+                    // seconds, e.g. 2500 gives 2.50.
+                    double t=(this.infoTrazos.tpoTrazoFisico/1000);
+                    tabla.AddCell(t.ToString("0.00"));
+
+                    t = (this.infoTrazos.tpoTrazoAereo/1000);
+                    tabla.AddCell(t.ToString("0.00"));
+
+                    tabla.AddCell("Vel.Prom");
+                    tabla.AddCell(this.infoTrazos.velTrazoFisico.ToString("0.00"));
+                    tabla.AddCell(this.infoTrazos.velTrazoAereo.ToString("0.00"));
+
+
+                    tabla.AddCell("Pres.Prom");
+                    tabla.AddCell(this.infoTrazos.presTrazoFisico.ToString("0.00"));
+                    // Keeps the row at three cells; no in-air pressure value is shown.
+                    tabla.AddCell("");
+
+                    tabla.AddCell("Fases");
+                    // No format, so a non-integer phase count prints all its digits.
+                    tabla.AddCell(this.infoTrazos.fasesFisicas.ToString());
+                    tabla.AddCell(this.infoTrazos.fasesAereas.ToString());
+
+                    doc.Add(tabla);
+
+                //Cerrar el documento
+                doc.Close();
+                writer.Close();
+            }
+            finally
+            {
+                // iTextSharp.LGPLv2.Core leaves the stream it writes to open, and an image or
+                // font that fails to load must not leave the file locked either.
+                fs.Close();
+            }
         }
 
         #region "Funciones Interanas"

@@ -187,10 +187,11 @@ namespace egraphing
                     }
                     else
                     {
+                        // m_capability is set only when the connection succeeds, so a failed one
+                        // falls back to the ink collector path.
                         MessageBox.Show("Error Conexion USB: " + ec.message, "e-graphing");
+                        return GENIOUS;
                     }
-                    // Returns WACOM whenever a device is listed, whatever ec reports. m_capability
-                    // is set only when the connection succeeds.
                     return WACOM;
                 }
                 else
@@ -379,14 +380,21 @@ namespace egraphing
                 Calculo_Edad(null, null);
                 lPacDat = 0; 
                 // Each data line is X;Y;Press;Hora. Any fifth field, the saved speed, is ignored,
-                // because speeds are recomputed in tsStop_Click.
-                while ((s = Archivo.ReadLine()) != null)
+                // because speeds are recomputed in tsStop_Click. Guardar_Click writes pressure on
+                // the 0..1024 scale, so it is taken back to the tablet's own scale.
+                try
                 {
-                    w = s.Split(';');
-                    PacDat[lPacDat] = new clPacDat(Convert.ToInt32(w[0]), Convert.ToInt32(w[1]), Convert.ToInt32(w[2]), Convert.ToInt64(w[3]), 0, 0);
-                    lPacDat++;
+                    while ((s = Archivo.ReadLine()) != null)
+                    {
+                        w = s.Split(';');
+                        PacDat[lPacDat] = new clPacDat(Convert.ToInt32(w[0]), Convert.ToInt32(w[1]), Convert.ToInt32(Convert.ToInt32(w[2]) * this.getMaxPresTablet(this.tipoTablet) / 1024), Convert.ToInt64(w[3]), 0, 0);
+                        lPacDat++;
+                    }
                 }
-                Archivo.Close();
+                finally
+                {
+                    Archivo.Close();
+                }
                 // Loading reuses the stop handler to rebuild phases, speeds and charts from the
                 // loaded packets.
                 tsStop_Click(null, null);
@@ -547,7 +555,9 @@ namespace egraphing
 
         private void wacom_conectarConDispositivo()
         {
-            // get our usb device and try to connect. Show an error if not.
+            // get our usb device and try to connect. Show an error if not. The connection that
+            // detectarTipoTablet left open in exclusive mode is released first.
+                this.wacom_desconectar();
                 m_tablet = new Tablet();
 
                 IErrorCode ec = m_tablet.usbConnect(usbDevice, true /* use exclusive mode */);
@@ -656,14 +666,14 @@ namespace egraphing
 
                 try
                 {
-                    // Releases the previous drawing surfaces before new ones are created. On the
-                    // first run they are null, and the resulting exception is swallowed by the
-                    // empty catch.
+                    // Releases the previous drawing surfaces before new ones are created, clearing
+                    // the panel first. On the first run they are null, and the resulting exception
+                    // is swallowed by the empty catch.
+                    if (!deJpg) gPb.Clear(panRep.BackColor);
                     gGr.Dispose();
                     gPb.Dispose();
                     if (!deJpg)
                     {
-                        gPb.Clear(panRep.BackColor);
                         Jpgmap.Dispose();
                         panRep.Refresh();
                     }
@@ -1194,6 +1204,7 @@ namespace egraphing
                     }
                 }
             }
+            dc.Dispose();
         }
 
         private void tsSalir_Click(object sender, EventArgs e)
@@ -2269,8 +2280,8 @@ namespace egraphing
                 }
 
                 // Bar spacing spreads the phases across the panel between the left margin and the
-                // matching right margin.
-                dx = (panRep.Width - (Col_X_Izq * 2) - 10) / (lFases - 1);
+                // matching right margin. A single phase takes the whole width.
+                dx = (panRep.Width - (Col_X_Izq * 2) - 10) / Math.Max(lFases - 1, 1);
 
                 a = 1;
                 int an = 2;

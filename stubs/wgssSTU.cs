@@ -2,8 +2,10 @@
 // is listed when the environment variable STU_PEN_FILE names a file of pen reports, one
 // "x;y;pressure" line each, in tablet units (0.01 mm); without it no device is listed. Once
 // connected, the reports are raised through onPenData one at a time from a UI timer, and a line
-// that does not parse is raised through onGetReportException, as a failing pad would.
+// that does not parse is raised through onGetReportException, as a failing pad would. A pad held
+// in exclusive mode refuses every other connection until its holder disconnects.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -91,6 +93,8 @@ namespace wgssSTU
 
     public class Tablet
     {
+        private static List<string> exclusivos = new List<string>();
+        private string archivo;
         private string[] reportes;
         private int siguiente;
         private Timer reloj;
@@ -100,6 +104,13 @@ namespace wgssSTU
 
         public IErrorCode usbConnect(IUsbDevice device, bool exclusiveLock)
         {
+            if (exclusivos.Contains(device.archivo))
+                return new IErrorCode { value = 1, message = "the device is in use" };
+            if (exclusiveLock)
+            {
+                archivo = device.archivo;
+                exclusivos.Add(archivo);
+            }
             reportes = File.ReadAllLines(device.archivo);
             siguiente = 0;
             reloj = new Timer();
@@ -148,6 +159,7 @@ namespace wgssSTU
         public void disconnect()
         {
             setClearScreen();
+            exclusivos.Remove(archivo);
         }
     }
 }

@@ -52,6 +52,28 @@ namespace egraphing.Tests
         }
     
         [Fact]
+        public void UnaTabletaSTUOcupadaDejaLaTinta()
+        {
+            Environment.SetEnvironmentVariable("STU_PEN_FILE", Datos.Archivo(".txt", "1000;1000;0"));
+            // Otro programa tiene la tableta en modo exclusivo.
+            wgssSTU.Tablet otro = new wgssSTU.Tablet();
+            otro.usbConnect(new wgssSTU.UsbDevices()[0], true);
+            try
+            {
+                using (Ventana v = new Ventana())
+                {
+                    Assert.Contains("Error Conexion USB: the device is in use", v.Mensajes);
+                    Assert.Equal(".EG2", v.Llamar("getFileExtensionPorTablet", v["tipoTablet"]));
+                }
+            }
+            finally
+            {
+                otro.disconnect();
+                Environment.SetEnvironmentVariable("STU_PEN_FILE", null);
+            }
+        }
+    
+        [Fact]
         public void UnReporteIlegibleDeLaTabletaSTUCierraLaVentana()
         {
             Environment.SetEnvironmentVariable("STU_PEN_FILE", Datos.Archivo(".txt", "1000;1000;0", "x;1000;0"));

@@ -36,6 +36,17 @@ namespace egraphing.Tests
         }
 
         [Fact]
+        public void UnTrazoDeUnaSolaFaseTieneSuBarra()
+        {
+            using (Ventana v = new Ventana().Abrir(Datos.Cuadro()))
+            {
+                Bitmap b = v.Lienzo();
+                v.Llamar("GraBarras_Click", v.Control<Button>("LarFases"), null);
+                Assert.True(Ventana.Contar(b, Ventana.Azul) > 100);
+            }
+        }
+
+        [Fact]
         public void LaTortaDejaFueraLaFaseAereaInicial()
         {
             using (Ventana v = new Ventana().Abrir(Datos.Trazo()))
