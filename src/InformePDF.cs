@@ -5,7 +5,6 @@ using iTextSharp.text.pdf;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing;
-using System.Globalization;
 
 namespace egraphing
 {
@@ -138,11 +137,6 @@ namespace egraphing
             
 
 
-            System.DateTime d= System.DateTime.Now;
-
-            CultureInfo culture = new CultureInfo("en-GB", true); 
-
-            string fecha_sistem = fecha_informe;
             //Se crea el documento
             FileStream fs = new FileStream( filename, FileMode.Create, FileAccess.Write, FileShare.None );
             try
@@ -172,7 +166,7 @@ namespace egraphing
                 text(doc, "Institución: " + institucion);
                 text(doc, "\n");
 
-                text(doc, "Fecha: " + fecha_sistem);
+                text(doc, "Fecha: " + fecha_informe);
                 text(doc, "\n");
 
                 text(doc, "Fecha Nacimiento: " + fecha_nac);

@@ -793,12 +793,6 @@ namespace egraphing
                     coefTransfY = (float)PacDat[lPacDat - 1].Y / haux.Y;
                 }
                 
-                Int64 Xmax = 0, Ymax = 0;
-                for (int i=0;i<lPacDat;i++){
-                    if (PacDat[i].Y>Ymax) Ymax=PacDat[i].Y;
-                    if (PacDat[i].X>Xmax) Xmax=PacDat[i].X;
-                }
-
                 //Separa Fases
                 //PacDat[i].Press=0 ==> Hilo Aéreo
                 //PacDat[i].Press>0 ==> Hilo Fisico
@@ -904,8 +898,6 @@ namespace egraphing
                     Ln.SubItems.Add(Fases[i].I1.ToString());
                     Ln.SubItems.Add(Fases[i].I2.ToString());
                     Ln.SubItems.Add(Fases[i].Hilo.ToString("0.00"));
-                    Ts = Fases[i].Tiempo / 1000;
-                    Ms = Fases[i].Tiempo % 1000;
                     Ln.SubItems.Add(((double)(Fases[i].Tiempo / 1000f)).ToString("0.00"));
                     Ln.SubItems.Add(Fases[i].Velocidad.ToString("0.00"));
                     Ln.SubItems.Add(Fases[i].Presion.ToString());
@@ -1035,8 +1027,6 @@ namespace egraphing
             if (i > 0) PresAux0 = this.getPresionCorregida(PacDat[i - 1].Press, this.tipoTablet);
             int PresAux1 = this.getPresionCorregida(PacDat[i].Press, this.tipoTablet);
 
-            Renderer r = new Renderer();
-            Graphics dc = panEsc.CreateGraphics();
             if (!flgSalir && !flgPausa)
             {
                 Lapiz.Width = 2;
@@ -1204,7 +1194,6 @@ namespace egraphing
                     }
                 }
             }
-            dc.Dispose();
         }
 
         private void tsSalir_Click(object sender, EventArgs e)
@@ -1429,8 +1418,6 @@ namespace egraphing
             gGr.DrawLine(Lapiz, e.X, 0, e.X, Gr.Height);
 
             int j, k;
-            Renderer r = new Renderer();
-            Graphics dc = panEsc.CreateGraphics();
             int PasoTiempo;
             float Px;
             Px = (float)(Convert.ToDouble(Gr.Width) / Convert.ToDouble(PacDat[lPacDat - 1].Hora));
@@ -1560,8 +1547,6 @@ namespace egraphing
                     yMax = Math.Max(yMax, PacDat[i].Y);
                 }
             }
-            Renderer r = new Renderer();
-            Graphics dc = panEsc.CreateGraphics();
             PointF puntoX1 = this.getXY(xMin, yMin);
             xMin = Convert.ToInt32(puntoX1.X);
             yMin = Convert.ToInt32(puntoX1.Y);
@@ -1801,8 +1786,6 @@ namespace egraphing
                     else if (nUtil == 4)
                     {
                         panRep.Refresh();
-                        Renderer r = new Renderer();
-                        Graphics dc = panEsc.CreateGraphics();
                         for (int i = 1; i < lPacDat; i++)
                         {
                             PointF poly = getXY(i);
@@ -1871,8 +1854,6 @@ namespace egraphing
                         if (inZoom)
                         {
                             panRep.Refresh();
-                            Renderer r = new Renderer();
-                            Graphics dc = panEsc.CreateGraphics();
                             int yMin = -1, yMax = -1, xMin = -1, xMax = -1;
                             ibakPacDat = 0;
                             for (int i = 0; i < lPacDat; i++)
@@ -1906,9 +1887,6 @@ namespace egraphing
                                 }
                             }
                             lPacDat = ibakPacDat;
-                            PointF haux1 = getXY(xMax, yMax);
-
-                            PointF haux2 = getXY(xMin, yMin);
                             // Floating-point division: a 770 px panel over a 250 px box gives
                             // 3.08.
                             float FactorX = (float)panRep.Width / Math.Abs(p2X - p1X);
@@ -1982,13 +1960,11 @@ namespace egraphing
             string Titulo, SubTitulo;
             Pen p = new Pen(Color.Black);
             SolidBrush bAzul = new SolidBrush(Color.Blue);
-            SolidBrush bVioleta = new SolidBrush(Color.Violet);
             SolidBrush bRojo = new SolidBrush(Color.Red);
             SolidBrush bNegro = new SolidBrush(Color.Black);
 
             Font f = new Font("Arial", 8, FontStyle.Regular);
-            int hrs = 12;
-            hrs = Convert.ToInt32(Math.Floor(0.0194f * panRep.Width));
+            int hrs = Convert.ToInt32(Math.Floor(0.0194f * panRep.Width));
             Font f1 = new Font("Arial", hrs, FontStyle.Bold);
             if (!deJpg)
             {
@@ -2625,8 +2601,6 @@ namespace egraphing
             // The baseline runs at the lowest point written (largest Y), from the leftmost to the
             // rightmost X.
             w1Y = w2Y;
-            Renderer r = new Renderer();
-            Graphics dc = panEsc.CreateGraphics();
             float w1x, w1y, w2x, w2y;
 
             PointF puntoX1 = this.getXY((int)w1X, (int)w1Y);
