@@ -357,17 +357,17 @@ namespace egraphing
 
         private void text(Document doc, String text)
         {
-            // Uses the built-in Helvetica despite the variable name, so no font file is needed.
-            iTextSharp.text.Font Arial = FontFactory.GetFont("Helvetica", 12);
-            Paragraph p = new Paragraph(text, Arial);
+            // Uses the built-in Helvetica, so no font file is needed.
+            iTextSharp.text.Font fuente = FontFactory.GetFont("Helvetica", 12);
+            Paragraph p = new Paragraph(text, fuente);
                 p.Alignment = Element.ALIGN_LEFT;
             doc.Add(p);
         }
 
         private void title(Document doc, String text)
         {
-            iTextSharp.text.Font Arial = FontFactory.GetFont("Helvetica-Bold", 12);
-            Paragraph p = new Paragraph(text, Arial);
+            iTextSharp.text.Font fuente = FontFactory.GetFont("Helvetica-Bold", 12);
+            Paragraph p = new Paragraph(text, fuente);
                 p.Alignment = Element.ALIGN_LEFT;
             doc.Add(p);
         }
@@ -381,8 +381,8 @@ namespace egraphing
             PdfContentByte cb = writer.DirectContent;
             cb.BeginText();
             // The built-in Helvetica, as text and title use, so no font file is needed.
-            BaseFont arial = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
-            cb.SetFontAndSize(arial, 12);
+            BaseFont fuente = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
+            cb.SetFontAndSize(fuente, 12);
             cb.SetTextMatrix(350, 35);
             cb.ShowText(text);
             cb.EndText();
