@@ -716,7 +716,7 @@ namespace egraphing
                     Dy = (PacDat[i].Y - PacDat[i - 1].Y)*panRep.Height * aMmY / MaxY; //distancia en CMS entre puntos
                     PacDat[i].Hilo = (float)Math.Sqrt(Math.Pow(Dx, 2) + Math.Pow(Dy, 2));
                     if (PacDat[i].Hora - PacDat[i - 1].Hora <= 0) PacDat[i].Velocidad = PacDat[i - 1].Velocidad;
-                    else PacDat[i].Velocidad = (float)(PacDat[i].Hilo / (PacDat[i].Hora - PacDat[i - 1].Hora));
+                    else PacDat[i].Velocidad = PacDat[i].Hilo / (PacDat[i].Hora - PacDat[i - 1].Hora);
                 }
                 // Horizontal scale is panel pixels per tick, so the last packet lands at the right
                 // edge of Gr.
@@ -912,14 +912,14 @@ namespace egraphing
                     Ts = TvFisTot / 1000;
                     Ms = TvFisTot % 1000;
                     lvFis.Text = "Trazos Fisicos" + Environment.NewLine +
-                                    "    Hilo: " + ((Double)TvFisHilo).ToString("0.00") + Environment.NewLine +
+                                    "    Hilo: " + TvFisHilo.ToString("0.00") + Environment.NewLine +
                                     "    Tiempo: " + (Ts) + "." + (Ms / 10).ToString("00") + Environment.NewLine +
-                                    "    Vel.Prom.: " + ((Double)TvFisVel / conFis).ToString("0.00") + Environment.NewLine +
+                                    "    Vel.Prom.: " + (TvFisVel / conFis).ToString("0.00") + Environment.NewLine +
                                     "    Pres.Prom.: " + ((float)Tpres / conFis).ToString("0.00");
                     infoTrazos.longTrazoFisico = TvFisHilo;
                     // Rebuilds the total in milliseconds from Ts and Ms. This equals TvFisTot.
                     infoTrazos.tpoTrazoFisico = (Ts * 1000) + Ms;
-                    infoTrazos.velTrazoFisico = (double)TvFisVel / conFis;
+                    infoTrazos.velTrazoFisico = TvFisVel / conFis;
                     infoTrazos.presTrazoFisico = (float)Tpres / conFis;
                     infoTrazos.fasesFisicas = conFis;
 
@@ -934,13 +934,13 @@ namespace egraphing
                     Ts = TvAerTot / 1000;
                     Ms = TvAerTot % 1000;
                     lvAer.Text = "Trazos Aereos (sin inicial)" + Environment.NewLine +
-                                    "    Hilo: " + ((Double)TvAer).ToString("0.00") + Environment.NewLine +
+                                    "    Hilo: " + TvAer.ToString("0.00") + Environment.NewLine +
                                     "    Tiempo: " + (Ts) + "." + (Ms / 10).ToString("00") + Environment.NewLine +
-                                    "    Vel.Prom.: " + ((double)TvAerVel / conAer).ToString("0.00");
+                                    "    Vel.Prom.: " + (TvAerVel / conAer).ToString("0.00");
 
                     infoTrazos.longTrazoAereo = TvAer;
                     infoTrazos.tpoTrazoAereo = (Ts * 1000) + Ms;
-                    infoTrazos.velTrazoAereo = (double)TvAerVel / conAer;
+                    infoTrazos.velTrazoAereo = TvAerVel / conAer;
                     infoTrazos.presTrazoAereo = 0;
                     infoTrazos.fasesAereas = conAer;
                 }
@@ -1002,8 +1002,8 @@ namespace egraphing
                 // Ink-space values are first turned into screen pixels using the ratio measured in
                 // tsStop_Click. That means coefTransfX and coefTransfY must already be set before
                 // this branch runs.
-                float sX = (float)(x / coefTransfX);
-                float sY = (float)(y / coefTransfY);
+                float sX = x / coefTransfX;
+                float sY = y / coefTransfY;
 
                 // The ink collector spans the whole primary screen during recording. Dividing by
                 // the screen-to-panel ratio shrinks screen pixels to the smaller review panel.
@@ -1011,8 +1011,8 @@ namespace egraphing
                 float MulmY = (float)Screen.PrimaryScreen.Bounds.Height / (float)panRep.Height;
 
 
-                float mX = (float)(sX / MulmX);
-                float mY = (float)(sY / MulmY);
+                float mX = sX / MulmX;
+                float mY = sY / MulmY;
 
                 return new PointF(mX, mY);
             }
@@ -1566,34 +1566,34 @@ namespace egraphing
             Lapiz.Width = 1;
             Lapiz.Color = Color.Brown;
             Lapiz.DashStyle = DashStyle.Solid;
-            gPb.DrawLine(Lapiz, (int)xMin, (int)yMin, (int)xMax, (int)yMin);
-            gPb.DrawLine(Lapiz, (int)xMax, (int)yMin, (int)xMax, (int)yMax);
-            gPb.DrawLine(Lapiz, (int)xMax, (int)yMax, (int)xMin, (int)yMax);
-            gPb.DrawLine(Lapiz, (int)xMin, (int)yMax, (int)xMin, (int)yMin);
+            gPb.DrawLine(Lapiz, xMin, yMin, xMax, yMin);
+            gPb.DrawLine(Lapiz, xMax, yMin, xMax, yMax);
+            gPb.DrawLine(Lapiz, xMax, yMax, xMin, yMax);
+            gPb.DrawLine(Lapiz, xMin, yMax, xMin, yMin);
             // The button Tag picks the overlay: 1 is a 3×2 grid, 2 is 3×3, 3 is 4×4, 4 is
             // diagonals, and 5 is an inset frame 10% of the smaller half-side in from each edge.
             int k = Convert.ToInt32(((Button)sender).Tag);
             if (k == 1)
             {
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) / 3, (int)yMin, (int)xMin + (int)(xMax - xMin) / 3, (int)yMax);
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) * 2 / 3, (int)yMin, (int)xMin + (int)(xMax - xMin) * 2 / 3, (int)yMax);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) / 2, xMax, (int)yMin + (int)(yMax - yMin) / 2);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) / 3, yMin, xMin + (xMax - xMin) / 3, yMax);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) * 2 / 3, yMin, xMin + (xMax - xMin) * 2 / 3, yMax);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) / 2, xMax, yMin + (yMax - yMin) / 2);
             }
             else if (k == 2)
             {
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) / 3, (int)yMin, (int)xMin + (int)(xMax - xMin) / 3, (int)yMax);
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) * 2 / 3, (int)yMin, (int)xMin + (int)(xMax - xMin) * 2 / 3, (int)yMax);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) / 3, xMax, (int)yMin + (int)(yMax - yMin) / 3);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) * 2 / 3, xMax, (int)yMin + (int)(yMax - yMin) * 2 / 3);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) / 3, yMin, xMin + (xMax - xMin) / 3, yMax);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) * 2 / 3, yMin, xMin + (xMax - xMin) * 2 / 3, yMax);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) / 3, xMax, yMin + (yMax - yMin) / 3);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) * 2 / 3, xMax, yMin + (yMax - yMin) * 2 / 3);
             }
             else if (k == 3)
             {
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) / 4, (int)yMin, (int)xMin + (int)(xMax - xMin) / 4, (int)yMax);
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) * 2 / 4, (int)yMin, (int)xMin + (int)(xMax - xMin) * 2 / 4, (int)yMax);
-                gPb.DrawLine(Lapiz, (int)xMin + (int)(xMax - xMin) * 3 / 4, (int)yMin, (int)xMin + (int)(xMax - xMin) * 3 / 4, (int)yMax);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) / 4, xMax, (int)yMin + (int)(yMax - yMin) / 4);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) * 2 / 4, xMax, (int)yMin + (int)(yMax - yMin) * 2 / 4);
-                gPb.DrawLine(Lapiz, xMin, (int)yMin + (int)(yMax - yMin) * 3 / 4, xMax, (int)yMin + (int)(yMax - yMin) * 3 / 4);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) / 4, yMin, xMin + (xMax - xMin) / 4, yMax);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) * 2 / 4, yMin, xMin + (xMax - xMin) * 2 / 4, yMax);
+                gPb.DrawLine(Lapiz, xMin + (xMax - xMin) * 3 / 4, yMin, xMin + (xMax - xMin) * 3 / 4, yMax);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) / 4, xMax, yMin + (yMax - yMin) / 4);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) * 2 / 4, xMax, yMin + (yMax - yMin) * 2 / 4);
+                gPb.DrawLine(Lapiz, xMin, yMin + (yMax - yMin) * 3 / 4, xMax, yMin + (yMax - yMin) * 3 / 4);
             }
             else if (k == 4)
             {
@@ -2121,7 +2121,7 @@ namespace egraphing
                                 hmax = 0;
                                 for (i = cont_aux; i < lFases; i++)
                                 {
-                                    hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                    hmax = Math.Max(hmax, Fases[i].Velocidad);
                                 }
                             }
                             else
@@ -2134,7 +2134,7 @@ namespace egraphing
                             hmax = 0;
                             for (i = cont_aux; i < lFases; i++)
                             {
-                                hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                hmax = Math.Max(hmax, Fases[i].Velocidad);
                             }
 
                             //Si no tiene nada escrito en la caja, que aparezca por defecto el máximo encontrado
@@ -2175,7 +2175,7 @@ namespace egraphing
                                 hmax = 0;
                                 for (i = cont_aux; i < lFases; i++)
                                 {
-                                    hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                    hmax = Math.Max(hmax, Fases[i].Velocidad);
                                 }
                             }
                             else
@@ -2188,7 +2188,7 @@ namespace egraphing
                             hmax = 0;
                             for (i = cont_aux; i < lFases; i++)
                             {
-                                hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                hmax = Math.Max(hmax, Fases[i].Velocidad);
                             }
 
                             //Si no tiene nada escrito en la caja, que aparezca por defecto el máximo encontrado
@@ -2231,7 +2231,7 @@ namespace egraphing
                                 hmax = 0;
                                 for (i = cont_aux; i < lFases; i++)
                                 {
-                                    hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                    hmax = Math.Max(hmax, Fases[i].Velocidad);
                                 }
                             }
                             else
@@ -2244,7 +2244,7 @@ namespace egraphing
                             hmax = 0;
                             for (i = cont_aux; i < lFases; i++)
                             {
-                                hmax = Math.Max(hmax, (float)Fases[i].Velocidad);
+                                hmax = Math.Max(hmax, Fases[i].Velocidad);
                             }
 
                             //Si no tiene nada escrito en la caja, que aparezca por defecto el máximo encontrado
@@ -2292,7 +2292,7 @@ namespace egraphing
                         // Bar height is the value's share of hmax over the plot height, which is
                         // the panel less 40 px top and bottom. With an absolute maximum, larger
                         // values overflow upward.
-                        hg = (float)(Cv / hmax * (panRep.Height - (Py * 2)));
+                        hg = Cv / hmax * (panRep.Height - (Py * 2));
                         if (Fases[i].Presion > 0)
                         {
                             gPb.FillRectangle(bAzul, Col_X_Izq + 10 + ancho_columna_tabla + (dx * (i - cont_aux)) - (ancho_columna_tabla / 2), (panRep.Height - Py) - hg, (float)ancho_columna_tabla, hg);
@@ -2479,10 +2479,10 @@ namespace egraphing
                 {
                     // Uses the same raw-to-panel scaling as getXY's STU branch, with MulH's base
                     // MaxX and MaxY.
-                    x0 = (float)(PacDat[i - 1].X / MaxX * panRep.Width);
-                    y0 = (float)(PacDat[i - 1].Y / MaxY * panRep.Height);
-                    x1 = (float)(PacDat[i].X / MaxX * panRep.Width);
-                    y1 = (float)(PacDat[i].Y / MaxY * panRep.Height);
+                    x0 = PacDat[i - 1].X / MaxX * panRep.Width;
+                    y0 = PacDat[i - 1].Y / MaxY * panRep.Height;
+                    x1 = PacDat[i].X / MaxX * panRep.Width;
+                    y1 = PacDat[i].Y / MaxY * panRep.Height;
                     gPb.DrawLine(Lapiz, x0, y0, x1, y1);
                 }
                 if (Press == 0)
@@ -2499,10 +2499,10 @@ namespace egraphing
                 {
                     if (i > 0)
                     {
-                        x0 = (float)(PacDat[i - 1].X / MaxX * panRep.Width);
-                        y0 = (float)(PacDat[i - 1].Y / MaxY * panRep.Height);
-                        x1 = (float)(PacDat[i].X / MaxX * panRep.Width);
-                        y1 = (float)(PacDat[i].Y / MaxY * panRep.Height);
+                        x0 = PacDat[i - 1].X / MaxX * panRep.Width;
+                        y0 = PacDat[i - 1].Y / MaxY * panRep.Height;
+                        x1 = PacDat[i].X / MaxX * panRep.Width;
+                        y1 = PacDat[i].Y / MaxY * panRep.Height;
                         gPb.DrawLine(Lapiz, x0, y0, x1, y1);
                     }
                 }
@@ -2510,10 +2510,10 @@ namespace egraphing
                 Lapiz.DashStyle = DashStyle.Dot;
                 for (i = Fin + 1; i < lPacDat; i++)
                 {
-                    x0 = (float)(PacDat[i - 1].X / MaxX * panRep.Width);
-                    y0 = (float)(PacDat[i - 1].Y / MaxY * panRep.Height);
-                    x1 = (float)(PacDat[i].X / MaxX * panRep.Width);
-                    y1 = (float)(PacDat[i].Y / MaxY * panRep.Height);
+                    x0 = PacDat[i - 1].X / MaxX * panRep.Width;
+                    y0 = PacDat[i - 1].Y / MaxY * panRep.Height;
+                    x1 = PacDat[i].X / MaxX * panRep.Width;
+                    y1 = PacDat[i].Y / MaxY * panRep.Height;
                     gPb.DrawLine(Lapiz, x0, y0, x1, y1);
                 }
             }
@@ -2603,18 +2603,18 @@ namespace egraphing
             w1Y = w2Y;
             float w1x, w1y, w2x, w2y;
 
-            PointF puntoX1 = this.getXY((int)w1X, (int)w1Y);
-            PointF puntoX2 = this.getXY((int)w2X, (int)w2Y);
+            PointF puntoX1 = this.getXY(w1X, w1Y);
+            PointF puntoX2 = this.getXY(w2X, w2Y);
             w1x = puntoX1.X;
             w1y = puntoX1.Y;
             w2x = puntoX2.X;
             w2y = puntoX2.Y;
             if (inZoom)
             {
-                w1x = (int)((float)w1x * this.zoomFactor);
-                w1y = (int)((float)w1y * this.zoomFactor);
-                w2x = (int)((float)w2x * this.zoomFactor);
-                w2y = (int)((float)w2y * this.zoomFactor);
+                w1x = (int)(w1x * this.zoomFactor);
+                w1y = (int)(w1y * this.zoomFactor);
+                w2x = (int)(w2x * this.zoomFactor);
+                w2y = (int)(w2y * this.zoomFactor);
             }
 
 
