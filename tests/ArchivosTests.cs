@@ -26,7 +26,7 @@ namespace egraphing.Tests
                 v.Abrir(archivo);
                 Assert.Equal(fases, v.Fases());
                 // Una STU de 512 niveles lee la presión guardada en la escala de 1024.
-                v["tipoTablet"] = 1;
+                v["tipoTablet"] = v["WACOM"];
                 v["modelo"] = "STU-520";
                 v["m_capability"] = new wgssSTU.ICapability();
                 v.Abrir(archivo);

@@ -52,7 +52,7 @@ namespace egraphing.Tests
                 Assert.Equal(300, v.Llamar("getPress", 300));
                 Assert.Equal(new float[] { 1, 2, 3, 4 }, new[] { 249, 250, 749, 750 }.Select(p => (float)v.Llamar("getGrosorLapizPuntoPunto", p, 1024f)));
                 // STU que no es 430: escala 512, la presión se lleva a 1024.
-                v["tipoTablet"] = 1;
+                v["tipoTablet"] = v["WACOM"];
                 v["modelo"] = "STU-520";
                 Assert.Equal(600, v.Llamar("getPress", 300));
                 Assert.Equal(1.25f, v.Llamar("getGrosorLapizPuntoPunto", 512, 512f));
